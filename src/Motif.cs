@@ -78,8 +78,7 @@ class Motif
         //---------------------read instance
         
          MotifInstance = new string[GeneNum, (SpeciesNum) * 2];
-         int geneLength = GeneNum;
-         GeneName = new string[geneLength];
+         GeneName = new string[GeneNum];
          for (int j= 0; j < (GeneNum) ; j++)
         {
             raw = sr.ReadLine();
