@@ -36,14 +36,14 @@ class Motif
         string[] tmp;
         //read name, score and width
         raw = sr.ReadLine();
-        char[] cha = { ' ', '\t' };
-        tmp = raw.Split(cha, System.StringSplitOptions.RemoveEmptyEntries);
+        char[] separators = { ' ', '\t' };
+        tmp = raw.Split(separators, System.StringSplitOptions.RemoveEmptyEntries);
         Name = tmp[0];
         SignificanceScore = tmp[1];
         Width = tmp[2];
         //read consensus
         raw = sr.ReadLine();
-        tmp = raw.Split(cha, System.StringSplitOptions.RemoveEmptyEntries);
+        tmp = raw.Split(separators, System.StringSplitOptions.RemoveEmptyEntries);
         MotifConcensus = new string[(SpeciesNum)];
         for (int mc = 0; mc < (SpeciesNum); mc++)
         {
@@ -60,7 +60,7 @@ class Motif
         for (int i = 0; i < width; i++)
         {
             raw = sr.ReadLine();
-            tmp = raw.Split(cha, System.StringSplitOptions.RemoveEmptyEntries);
+            tmp = raw.Split(separators, System.StringSplitOptions.RemoveEmptyEntries);
             for (int k = 0; k < (SpeciesNum); k++)
             {
 
@@ -82,7 +82,7 @@ class Motif
          for (int j= 0; j < (GeneNum) ; j++)
         {
             raw = sr.ReadLine();
-            tmp = raw.Split(cha, System.StringSplitOptions.RemoveEmptyEntries);
+            tmp = raw.Split(separators, System.StringSplitOptions.RemoveEmptyEntries);
             GeneName.SetValue(tmp[0],j);
             for (int k = 0; k < (SpeciesNum); k++)
             {
